@@ -1,0 +1,145 @@
+[System.Serializable]
+public class zaman : UnityEngine.MonoBehaviour
+{
+
+	public float startTime;
+
+	
+	[System.NonSerialized]
+	public static  int Puan;
+
+	public UnityEngine.GUISkin skin1;
+
+	public float Sure;
+
+	[System.NonSerialized]
+	public static  int GenelToplam;
+
+	[System.NonSerialized]
+	public static  int SonToplam;
+
+	public UnityEngine.GUIText TimeString;
+
+	public UnityEngine.GUIText BusJumpSayac;
+
+	public int PuanYazildi;
+
+	public UnityEngine.GUISkin skin2;
+
+	[System.NonSerialized]
+	public static  int BusSayac;
+
+	[System.NonSerialized]
+	public static  int Star;
+
+	[System.NonSerialized]
+	public static  int YildizToplam;
+
+	[System.NonSerialized]
+	public static  int Total;
+
+	[System.NonSerialized]
+	public static  int Score;
+
+	public UnityEngine.WheelCollider wheelFL;
+
+	public UnityEngine.WheelCollider wheelFR;
+
+	public UnityEngine.WheelCollider wheelRL;
+
+	public UnityEngine.WheelCollider wheelRR;
+
+	public bool isFinished1;
+
+	public bool isFinished2;
+
+	public bool isFinished3;
+
+	public bool isFinished4;
+
+	[System.NonSerialized]
+	public static  bool isFinished;
+
+	public UnityEngine.WheelHit hit1;
+
+	public UnityEngine.WheelHit hit2;
+
+	public UnityEngine.WheelHit hit3;
+
+	public UnityEngine.WheelHit hit4;
+
+	public virtual void  Start ()
+	{
+		TimeString.enabled = true;
+		
+		// The round length in seconds, set here and overriding any inspector value.
+		startTime = 120.000000f;
+		// Restores normal speed, since a finished round left timeScale at 0.
+		UnityEngine.Time.timeScale = 1.000000f;
+	}
+
+	
+	public virtual void  Update ()
+	{
+		// GetGroundHit fills the hit only when it returns true, so the tag checks are reached only
+		// when all four wheels touch ground.
+		if ( (  ( wheelRR.GetGroundHit ( out  hit1 )  && wheelFL.GetGroundHit ( out  hit2 )  )  && wheelFR.GetGroundHit ( out  hit3 )  )  && wheelRL.GetGroundHit ( out  hit4 )  )
+		{
+			if ( (  ( (  ( hit1.collider.gameObject.tag == "Park" )  && ( hit2.collider.gameObject.tag == "Park" )  )  && ( hit3.collider.gameObject.tag == "Park" )  )  && ( hit4.collider.gameObject.tag == "Park" )  ) )
+			{	
+				Wait ( );
+			}
+		}
+	}
+
+	
+	public virtual void  Wait ()
+	{
+		// Setting timeScale to 0 stops scaled time, which freezes the countdown shown in OnGUI.
+		isFinished = true;
+		UnityEngine.Time.timeScale = 0;
+	}
+
+	
+	public virtual void  OnGUI ()
+	{
+		UnityEngine.GUI.skin = skin1;
+		
+		// Remaining whole seconds; the cast truncates toward zero, so 119.7 left shows 119. Once
+		// the clock is frozen by Wait, timeSinceLevelLoad stops advancing, so the value holds.
+		Puan = (int)(startTime - UnityEngine.Time.timeSinceLevelLoad) ;
+		TimeString.text = Puan.ToString() ;
+		
+		BusJumpSayac.text = BusSayac.ToString() ;
+
+		UnityEngine.GUI.Label ( new UnityEngine.Rect ( ( UnityEngine.Screen.width / 30 ) , ( UnityEngine.Screen.height / 30 ) , ( UnityEngine.Screen.width - ( UnityEngine.Screen.width / 6 ) ) , ( UnityEngine.Screen.height / 3 ) )  , ( string.Empty + Puan )  ) ;
+		
+		UnityEngine.GUI.Label ( new UnityEngine.Rect ( ( UnityEngine.Screen.width / 30 ) , ( UnityEngine.Screen.height / 7 ) , ( UnityEngine.Screen.width - ( UnityEngine.Screen.width / 6 ) ) , ( UnityEngine.Screen.height / 3 ) )  , ( string.Empty + BusSayac )  ) ;
+		
+		UnityEngine.GUI.Label ( new UnityEngine.Rect ( ( UnityEngine.Screen.width / 30 ) , ( UnityEngine.Screen.height / 4 ) , ( UnityEngine.Screen.width - ( UnityEngine.Screen.width / 6 ) ) , ( UnityEngine.Screen.height / 3 ) )  , ( string.Empty + Star )  ) ;
+		
+		// The check runs after the labels are drawn, so -1 can be shown for one frame before the
+		// level reloads.
+		if ( Puan < 0 )
+		{
+			Puan = 0;
+			TimeIsUp ( );
+		}
+		
+		YildizToplam = Star * 100 ;
+		// Worked example: 3 stars and 40 seconds left give 300 + 600 = 900.
+		Score = Puan * 15 ;
+		
+		Total = ( YildizToplam + Score ) ;
+	}
+
+	
+	public virtual void  TimeIsUp ()
+	{
+		UnityEngine.Application.LoadLevel ( UnityEngine.Application.loadedLevel ) ;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
