@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Results overlay for level 5, driven by the static fields on Billiards rather than zaman.
+/// Results overlay for level 5, driven by the static fields on zaman.
 /// </summary>
 [System.Serializable]
 public class Level5_Unlocker : MonoBehaviour {
@@ -15,9 +15,9 @@ public class Level5_Unlocker : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		Direksiyon.active=true;
-		// Billiards.isFinished survives scene loads. Resetting it on Start keeps a freshly loaded
+		// zaman.isFinished survives scene loads. Resetting it on Start keeps a freshly loaded
 		// scene from showing results immediately.
-		Billiards.isFinished=false;
+		zaman.isFinished=false;
 	}
 	
 	// Update is called once per frame
@@ -31,16 +31,16 @@ public class Level5_Unlocker : MonoBehaviour {
 		void OnGUI(){
 		bool w=true;
 		GUI.skin=skin1;
-		if(Billiards.isFinished==w){
+		if(zaman.isFinished==w){
 		Direksiyon.active=false;
 		GUI.Box(new Rect( (Screen.width /1000), (Screen.height /1000), Screen.width - Screen.width /1000, Screen.height / 1.001f), string.Empty);
 			// The "x 100" and "x 15" are fixed text only. Total is read as already computed and is
 			// not derived here.
-			GUI.Label(new Rect((Screen.width/3.5f),(Screen.height/2.6f), (Screen.width- Screen.width/6),(Screen.height/3)), "STARS :                          " + Billiards.Star +"   x   "+100);
+			GUI.Label(new Rect((Screen.width/3.5f),(Screen.height/2.6f), (Screen.width- Screen.width/6),(Screen.height/3)), "STARS :                          " + zaman.Star +"   x   "+100);
 			
-			GUI.Label(new Rect((Screen.width/3.5f),(Screen.height/2.1f), (Screen.width- Screen.width/6),(Screen.height/3)), "TİME   :                          " +Billiards.Puan +"   x   "+15);
+			GUI.Label(new Rect((Screen.width/3.5f),(Screen.height/2.1f), (Screen.width- Screen.width/6),(Screen.height/3)), "TİME   :                          " +zaman.Puan +"   x   "+15);
 			
-			GUI.Label(new Rect((Screen.width/3.5f),(Screen.height/1.6f), (Screen.width- Screen.width/6),(Screen.height/3)), "TOTAL :                          " + Billiards.Total);
+			GUI.Label(new Rect((Screen.width/3.5f),(Screen.height/1.6f), (Screen.width- Screen.width/6),(Screen.height/3)), "TOTAL :                          " + zaman.Total);
 		GUI.skin=skinNext;
 			// The button is about 15% of the screen wide, at about 62% of the width. Try Again
 			// sits at 44% and Menu at 26%, all at 77% of the height.
@@ -51,10 +51,10 @@ public class Level5_Unlocker : MonoBehaviour {
 				// "SavedLevel5" stores 5 and "score5" stores the total. The keys carry the level
 				// number, so each level keeps its own entries.
 				PlayerPrefs.SetInt("SavedLevel5", 5);
-				PlayerPrefs.SetInt("score5", Billiards.Total);
-				Billiards.isFinished=false;
-				Billiards.Star=0;
-				Billiards.BusSayac=0;
+				PlayerPrefs.SetInt("score5", zaman.Total);
+				zaman.isFinished=false;
+				zaman.Star=0;
+				zaman.BusSayac=0;
 			}
 		GUI.skin=skinTryAgain;
 			if(GUI.Button(new Rect( (Screen.width /2.25f), (Screen.height /1.3f), Screen.width - Screen.width /1.18f, (Screen.height /11)), string.Empty)){Application.LoadLevel(Application.loadedLevel);
@@ -62,9 +62,9 @@ public class Level5_Unlocker : MonoBehaviour {
 				audio.Play();
 				// Retry clears the same statics as Next so the replayed run starts from zero
 				// stars.
-				Billiards.Star=0;
-				Billiards.BusSayac=0;
-				Billiards.isFinished=false;
+				zaman.Star=0;
+				zaman.BusSayac=0;
+				zaman.isFinished=false;
 			}
 		GUI.skin=skinMenu;
 			if(GUI.Button(new Rect( (Screen.width /3.85f), (Screen.height /1.3f), Screen.width - Screen.width /1.18f, (Screen.height /11)), string.Empty)){Application.LoadLevel("menupu3");
