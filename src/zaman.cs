@@ -131,6 +131,7 @@ public class zaman : UnityEngine.MonoBehaviour
 		Score = Puan * 15 ;
 		
 		Total = ( YildizToplam + Score ) ;
+		SonToplam = Total ;
 	}
 
 	
