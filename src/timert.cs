@@ -62,8 +62,7 @@ else
 	
 text = minutes.ToString() + ":" + seconds.ToString("D2");
  
-// Seconds are not zero-padded here, so 65 seconds shows as 1:5.
-GUI.Box(new Rect(10,13,150,60),string.Empty +"\n" +minutes+":"+seconds);
+GUI.Box(new Rect(10,13,150,60),string.Empty +"\n" +text);
 	
 	}
 	
