@@ -77,8 +77,8 @@ public void Start()
 											,COM.localPosition.y* transform.localScale.y
 											,COM.localPosition.z* transform.localScale.z);
 
-// Both components are looked up on the object named "Direksiyon"; only the Android one feeds
-// steering.
+// Both components are looked up on the object named "Direksiyon"; the Android one feeds steering,
+// and the mouse one does where there is no Android one.
 direksiyon = GameObject.Find("Direksiyon").GetComponent("Direksiyon") as Direksiyon;
 
 direksiyonAndroid = (GameObject.Find("Direksiyon")).GetComponent("DireksiyonAndroid") as DireksiyonAndroid;
@@ -143,6 +143,10 @@ foreach (Touch touch in Input.touches)
 	// direction.
 	Wheel_FL.steerAngle = - (direksiyonAndroid.EgimiAl() * SteerAngle) / 100;
 		Wheel_FR.steerAngle = - (direksiyonAndroid.EgimiAl() * SteerAngle) / 100;
+	}
+	else if(direksiyon){
+	Wheel_FL.steerAngle = - (direksiyon.EgimiAl() * SteerAngle) / 100;
+		Wheel_FR.steerAngle = - (direksiyon.EgimiAl() * SteerAngle) / 100;
 	}
 	
 		
