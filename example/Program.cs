@@ -201,7 +201,7 @@ public static class Host
         var car = GameObject.Find("Car");
         var cc = car ? car.GetComponent<CarControl>() : null;
         if (!cc) return;
-        Func<float, string> n = v => v.ToString("0.##", inv);
+        Func<float, string> n = v => (v + 0f).ToString("0.##", inv);
         Console.WriteLine("  bus gear " + cc.CurrentGear + ", speed " + n(cc.Speed) + " km/h, drag " + n(cc.rigidbody.drag)
             + ", torque FL " + n(cc.Wheel_FL.motorTorque) + " FR " + n(cc.Wheel_FR.motorTorque)
             + ", brake FL " + n(cc.Wheel_FL.brakeTorque) + " FR " + n(cc.Wheel_FR.brakeTorque) + " RL " + n(cc.Wheel_RL.brakeTorque) + " RR " + n(cc.Wheel_RR.brakeTorque)

@@ -67,11 +67,10 @@ namespace UnityEngine
         static readonly HashSet<GameObject> underMouse = new HashSet<GameObject>();
 
         // One frame: Awake then Start for new behaviours, Update, FixedUpdate, mouse messages, OnGUI;
-        // then a pending level load. Only active objects and enabled behaviours run.
+        // then the clock advances and a pending level loads. Only active objects and enabled behaviours run.
         public static void Frame(float seconds)
         {
             Time.deltaTime = seconds * Time.timeScale;
-            Time.timeSinceLevelLoad += Time.deltaTime;
             GUI.drawn.Clear();
             var live = new List<MonoBehaviour>();
             foreach (var o in scene.ToArray())
@@ -103,6 +102,8 @@ namespace UnityEngine
                 Call(b, "OnGUI");
             }
             Input.EndFrame();
+            // As in Unity, a frame sees the time at its start: the first frame after a load sees 0.
+            Time.timeSinceLevelLoad += Time.deltaTime;
             Application.LoadPending();
         }
 

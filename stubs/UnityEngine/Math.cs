@@ -29,7 +29,7 @@ namespace UnityEngine
         public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
         public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0); }
 
-        public override string ToString() { return "(" + x.ToString("0.##") + ", " + y.ToString("0.##") + ")"; }
+        public override string ToString() { return "(" + (x + 0f).ToString("0.##") + ", " + (y + 0f).ToString("0.##") + ")"; }
     }
 
     public struct Vector3
@@ -45,7 +45,7 @@ namespace UnityEngine
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
         public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
 
-        public override string ToString() { return "(" + x.ToString("0.##") + ", " + y.ToString("0.##") + ", " + z.ToString("0.##") + ")"; }
+        public override string ToString() { return "(" + (x + 0f).ToString("0.##") + ", " + (y + 0f).ToString("0.##") + ", " + (z + 0f).ToString("0.##") + ")"; }
     }
 
     public struct Rect
