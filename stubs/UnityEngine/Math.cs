@@ -64,11 +64,10 @@ namespace UnityEngine
         public override string ToString() { return "[" + x.ToString("0") + "," + y.ToString("0") + " " + width.ToString("0") + "x" + height.ToString("0") + "]"; }
     }
 
-    // Only the GUI rotation is kept: the degrees turned and the last pivot.
+    // Only the GUI rotation is kept: the degrees turned.
     public struct Matrix4x4
     {
         public float rotation;
-        public Vector2 pivot;
 
         public static Matrix4x4 identity { get { return new Matrix4x4(); } }
     }

@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine: objects, components and behaviours, flat (no parent/child hierarchy).
 using System;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
