@@ -72,8 +72,8 @@ public class Level2_Unlocker : MonoBehaviour
                 audio.clip = ButtonClcik;
                 audio.Play();
                 ;
-                // Retry also zeroes the counters, because zaman's fields are static and would
-                // otherwise carry over into the reloaded scene.
+                // Retry also zeroes the counters, because zaman's fields are static and outlive
+                // the reload.
                 zaman.Star = 0;
                 zaman.BusSayac = 0;
 				zaman.isFinished = false;

@@ -61,7 +61,7 @@ public class Level6_Unlocker : MonoBehaviour {
 			if(GUI.Button(new Rect( (Screen.width /2.25f), (Screen.height /1.3f), Screen.width - Screen.width /1.18f, (Screen.height /11)), string.Empty)){Application.LoadLevel(Application.loadedLevel);
 				audio.clip = ButtonClcik;
 				audio.Play();
-				// Star and BusSayac are static, so they are cleared or they would carry into the
+				// Star and BusSayac are static, so they are cleared before the
 				// replay.
 				zaman.Star=0;
 				zaman.BusSayac=0;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Health is static, so it survives level reloads; the restart button resets it to 6000 by hand.
+/// Health is static, so it survives level reloads; Start sets it back to 6000 with the full icons.
 /// </summary>
 public class crash : MonoBehaviour {
 
@@ -30,7 +30,7 @@ public GameObject hp0;
 public void Start () {
 
 
-
+hp=6000;
 hp4.active=true;
 	hp3.active = false;
 	hp2.active = false;	

@@ -31,7 +31,7 @@ public class yenile : MonoBehaviour {
 	
 	Application.LoadLevel(Application.loadedLevel) ;
 	
-	// These are static fields, so they must be reset by hand; reloading the scene does not clear
+	// These are static fields; reloading the scene does not clear
 	// them.
 	zaman.Star = 0;
 	

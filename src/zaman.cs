@@ -76,6 +76,9 @@ public class zaman : UnityEngine.MonoBehaviour
 		startTime = 120.000000f;
 		// Restores normal speed, since a finished round left timeScale at 0.
 		UnityEngine.Time.timeScale = 1.000000f;
+		// Stars and bus jumps are static: a new round clears what the last one left, however it ended.
+		Star = 0;
+		BusSayac = 0;
 	}
 
 	

@@ -22,11 +22,16 @@ public class RoundTests : Play
     public void LevelReloadsWhenTheSecondsRunOut()
     {
         Run("load level1", "frames 1");
+        zaman.Star = 2;
+        zaman.BusSayac = 1;
         var bus = Obj("Car");
         Run("frames 1 121", "frames 1");
         Assert.NotSame(bus, Obj("Car"));
         Assert.Equal(1, Application.loadedLevel);
         Assert.Equal(0, Time.timeSinceLevelLoad);
+        Run("frames 1");
+        Assert.Equal(0, zaman.Star);   // the new round starts with none
+        Assert.Equal(0, zaman.BusSayac);
     }
 
     [Fact]

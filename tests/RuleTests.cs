@@ -126,8 +126,9 @@ public class RuleTests : Play
     [InlineData(6)]
     public void LevelsFiveAndSixShowAndSaveZamansRound(int level)
     {
-        zaman.Star = 1;
         Park(level);
+        zaman.Star = 1;
+        Run("frames 1");
         Assert.NotNull(Drawn("Label", "STARS :                          1"));
         int total = zaman.Total;
         Run("mouse 897 586 down", "frames 1");
@@ -155,14 +156,22 @@ public class RuleTests : Play
         Run("mouse 666 586 down", "frames 1");
         Assert.NotSame(bus, Obj("Car"));
         Assert.Equal(0, zaman.Star);
-        Run("frames 1", "ground Park", "frames 1", "mouse 429 586 down", "frames 1");
+        Run("frames 1", "ground Park", "frames 1");
+        zaman.Star = 2;
+        zaman.BusSayac = 1;
+        Run("mouse 429 586 down", "frames 1");
         Assert.Equal("menupu3", Application.loadedLevelName);
+        Run("load level3", "frames 1");
+        Assert.Equal(0, zaman.Star);   // stars left by the menu path do not carry into the next round
+        Assert.Equal(0, zaman.BusSayac);
         Park(30);
         crash.hp = 3000;
         Run("mouse 647 482 down", "frames 1");
         Assert.Equal(6000, crash.hp);
         Assert.Equal("level30", Application.loadedLevelName);
-        Run("frames 1", "ground Park", "frames 1", "mouse 410 482 down", "frames 1");
+        Run("frames 1", "hit crash", "ground Park", "frames 1", "mouse 410 482 down", "frames 1");
         Assert.Equal("menupu3", Application.loadedLevelName);
+        Run("load level30", "frames 1");
+        Assert.Equal(6000, crash.hp);   // damage taken before the menu path is not kept
     }
 }
