@@ -23,9 +23,8 @@ public class Level12_Unlocker : MonoBehaviour {
  }
  
    void OnGUI () {
-       bool w = true;
    GUI.skin = skin1;
-if (zaman.isFinished == w) {
+if (zaman.isFinished) {
 
  // Button x positions 1.6, 2.25 and 3.85 of the width put the three buttons side by side; each is
  // width minus width/1.14, about 12% of the screen.

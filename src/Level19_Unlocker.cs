@@ -22,9 +22,8 @@ public class Level19_Unlocker : MonoBehaviour {
  }
  
    void OnGUI () {
-       bool w = true;
    GUI.skin = skin1;
-if (zaman.isFinished == w) {
+if (zaman.isFinished) {
 
  // Button x positions 1.6, 2.25 and 3.85 of the width place three buttons in a row, each about 12%
  // of the screen wide.

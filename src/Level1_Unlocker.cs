@@ -26,9 +26,8 @@ public class Level1_Unlocker : MonoBehaviour {
  }
  
    void OnGUI () {
-       bool w = true;
    GUI.skin = skin1;
-if (zaman.isFinished == w) {
+if (zaman.isFinished) {
 // Hides Direksiyon once the level ends so it does not sit over the result panel.
 Direksiyon.active = false;
 // Integer division: for any width under 1000, width/1000 is 0, so the box starts at the top-left

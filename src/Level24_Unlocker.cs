@@ -28,15 +28,11 @@ public class Level24_Unlocker : MonoBehaviour
 
     public virtual void OnGUI()
     {
-		bool w;
-		
-		w = true;
-		
         GUI.skin = skin1;
         // Button width is Screen.width minus Screen.width/1.14, about 12% of the screen. At 1280
         // wide that is 1280 - 1122.8 ≈ 157 pixels. Screen.height / 11 is integer division: 720
         // gives 65.
-        if (zaman.isFinished == w) {
+        if (zaman.isFinished) {
             if (GUI.Button(new Rect(Screen.width / 1.6f, Screen.height / 1.6f, Screen.width - Screen.width / 1.14f, Screen.height / 11), string.Empty)) {
                 Application.LoadLevel("levelMenu");
                 audio.clip = ButtonClcik;

@@ -33,12 +33,8 @@ public class Level3_Unlocker : MonoBehaviour
 
     public virtual void OnGUI()
     {
-        bool w;
-		
-        w = true;
-
         GUI.skin = skin1;
-        if (zaman.isFinished == w) {
+        if (zaman.isFinished) {
             Direksiyon.active = false;
             // Screen.width / 1000 is integer division, so the box starts at 0 on screens under
             // 1000 pixels and covers nearly the whole screen.

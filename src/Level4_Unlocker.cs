@@ -32,9 +32,8 @@ public class Level4_Unlocker : MonoBehaviour {
 	/// every call for as long as isFinished stays true.
 	/// </summary>
 	void OnGUI(){
-			bool w=true;
 		GUI.skin=skin1;
-		if(zaman.isFinished==w){
+		if(zaman.isFinished){
 		Direksiyon.active=false;
 		// Screen.width/1000 is integer division, so it is 0 below 1000 pixels and the box starts
 		// at the corner.

@@ -29,9 +29,8 @@ public class Level5_Unlocker : MonoBehaviour {
 		/// the wheel is switched off on each call.
 		/// </summary>
 		void OnGUI(){
-		bool w=true;
 		GUI.skin=skin1;
-		if(zaman.isFinished==w){
+		if(zaman.isFinished){
 		Direksiyon.active=false;
 		GUI.Box(new Rect( (Screen.width /1000), (Screen.height /1000), Screen.width - Screen.width /1000, Screen.height / 1.001f), string.Empty);
 			// The "x 100" and "x 15" are fixed text only. Total is read as already computed and is

@@ -30,9 +30,8 @@ public class Level6_Unlocker : MonoBehaviour {
 		/// keeps the wheel hidden for as long as results show.
 		/// </summary>
 		void OnGUI(){
-		bool w=true;
 			GUI.skin=skin1;
-		if(zaman.isFinished==w){
+		if(zaman.isFinished){
 			Direksiyon.active=false;
 			// Screen.width/1000 and Screen.height/1000 are integer divisions, which give 0 for
 			// screens under 1000 pixels.

@@ -30,9 +30,8 @@ public class Level7_Unlocker : MonoBehaviour {
 	/// repeats on each call while isFinished holds.
 	/// </summary>
 	void OnGUI(){
-			bool w=true;
 		GUI.skin=skin1;
-		if(zaman.isFinished==w){
+		if(zaman.isFinished){
 		Direksiyon.active=false;
 		GUI.Box(new Rect( (Screen.width /1000), (Screen.height /1000), Screen.width - Screen.width /1000, Screen.height / 1.001f), string.Empty);
 			GUI.Label(new Rect((Screen.width/3.5f),(Screen.height/2.6f), (Screen.width- Screen.width/6),(Screen.height/3)), "STARS :                          " + zaman.Star +"   x   "+100);

@@ -29,9 +29,8 @@ public class Level8_Unlocker : MonoBehaviour {
 	/// several times per frame.
 	/// </summary>
 	void OnGUI(){
-			bool w=true;
 		GUI.skin=skin1;
-		if(zaman.isFinished==w){
+		if(zaman.isFinished){
 		Direksiyon.active=false;
 		// The box inset uses integer division: 0 below 1000 pixels, 1 from 1000 to 1999.
 		GUI.Box(new Rect( (Screen.width /1000), (Screen.height /1000), Screen.width - Screen.width /1000, Screen.height / 1.001f), string.Empty);

@@ -21,11 +21,10 @@ public class Level9_Unlocker : MonoBehaviour {
 	}
 
 	void OnGUI(){
-			bool w=true;
 		GUI.skin=skin1;
 		// The buttons are drawn on every OnGUI call while isFinished is true, at 62% of the screen
 		// height.
-		if(zaman.isFinished==w){
+		if(zaman.isFinished){
 		// The width is Screen.width - Screen.width/1.14, about 12%: at 1000 pixels, 1000 - 877.2 =
 		// 122.8.
 		if(GUI.Button(new Rect( (Screen.width /1.6f), (Screen.height /1.6f), Screen.width - Screen.width /1.14f, (Screen.height /11)), string.Empty)){

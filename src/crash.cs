@@ -61,7 +61,6 @@ public void OnCollisionEnter(Collision hit){
 	
 public void OnGUI(){
 
-bool t = true;
 GUI.skin=SkinCrash;
 
 if(dead){
@@ -69,7 +68,7 @@ GUI.Box(new Rect(Screen.width/550,Screen.height/550,Screen.width-Screen.width/55
 
 // Freezes physics and Update while the death screen is shown; the restart button sets the scale
 // back to 1.
-if(dead == t) Time.timeScale = 0;
+if(dead) Time.timeScale = 0;
 
 GUI.skin=skin4;
 	
