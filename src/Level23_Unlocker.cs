@@ -47,7 +47,7 @@ public class Level23_Unlocker : MonoBehaviour
 
 				PlayerPrefs.SetInt("lvl23score", zaman.SonToplam);
 				Debug.Log(zaman.GenelToplam);
-            } ;
+            }
 			
 			GUI.skin = customskin1;
             if (GUI.Button(new Rect(Screen.width / 2.25f, Screen.height / 1.6f, Screen.width - Screen.width / 1.14f, Screen.height / 11), string.Empty)) {
@@ -56,7 +56,7 @@ public class Level23_Unlocker : MonoBehaviour
                 audio.Play();
                 crash.hp = 6000;
 				zaman.isFinished = false;
-            };
+            }
 			
 			GUI.skin = customskin2;
             // The main-menu button plays no sound and resets no shared state.

@@ -51,7 +51,6 @@ public class Level2_Unlocker : MonoBehaviour
                 Application.LoadLevel("levelMenu");
                 audio.clip = ButtonClcik;
                 audio.Play();
-                ;
                 // Saves progress and the total under "SavedLevel2" and "score2". It then zeroes
                 // Star and BusSayac so the next level starts from nothing.
                 PlayerPrefs.SetInt("SavedLevel2", 2);
@@ -61,26 +60,24 @@ public class Level2_Unlocker : MonoBehaviour
                 zaman.BusSayac = 0;
 
                 Debug.Log(zaman.GenelToplam);
-            } ;
+            }
             GUI.skin = skinTryAgain;
             if (GUI.Button(new Rect(Screen.width / 2.25f, Screen.height / 1.3f, Screen.width - Screen.width / 1.18f, Screen.height / 11), string.Empty)) {
                 Application.LoadLevel(Application.loadedLevel);
                 audio.clip = ButtonClcik;
                 audio.Play();
-                ;
                 // Retry also zeroes the counters, because zaman's fields are static and outlive
                 // the reload.
                 zaman.Star = 0;
                 zaman.BusSayac = 0;
 				zaman.isFinished = false;
-            };
+            }
             GUI.skin = skinMenu;
             if (GUI.Button(new Rect(Screen.width / 3.85f, Screen.height / 1.3f, Screen.width - Screen.width / 1.18f, Screen.height / 11), string.Empty)) {
                 Application.LoadLevel("menupu3");
                 audio.clip = ButtonClcik;
                 audio.Play();
             }
-            ;
         }
     }
 }

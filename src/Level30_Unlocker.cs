@@ -46,7 +46,7 @@ public class Level30_Unlocker : MonoBehaviour
 				zaman.isFinished = false;
 
 				PlayerPrefs.SetInt("lvl30score", zaman.SonToplam);
-            } ;
+            }
 			
 			GUI.skin = customskin1;
             if (GUI.Button(new Rect(Screen.width / 2.25f, Screen.height / 1.6f, Screen.width - Screen.width / 1.14f, Screen.height / 11), string.Empty)) {
@@ -55,7 +55,7 @@ public class Level30_Unlocker : MonoBehaviour
                 audio.Play();
                 crash.hp = 6000;
 				zaman.isFinished = false;
-            };
+            }
 			
 			GUI.skin = customskin2;
             // The main-menu button plays no sound and resets no shared state.
