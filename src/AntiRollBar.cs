@@ -39,6 +39,4 @@ public void FixedUpdate()
 
     }
     
-public void Main(){}
-    
 }

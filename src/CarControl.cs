@@ -252,7 +252,5 @@ public void ShiftGears() {
             }
     
   }
-  
-public void Main(){}
 
 }

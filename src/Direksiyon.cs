@@ -92,6 +92,4 @@ public class Direksiyon : MonoBehaviour{
  }
  
 
-public void Main(){}
-
 }

@@ -105,6 +105,5 @@ foreach (Touch touch in Input.touches){
   GUI.DrawTexture(direksiyonKonum, direksiyonTexture);
   GUI.matrix = eskiMatris;
  }
-public void Main(){}
 
 }

@@ -36,6 +36,4 @@ public class c : MonoBehaviour {
 	
 	}
 	
-	public void Main(){}
-	
 }

@@ -133,6 +133,4 @@ public void Update(){
 		
 }
 
-public void Main(){}
-
 }

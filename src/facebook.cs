@@ -32,6 +32,4 @@ public void OnMouseDown(){
 
 }
 
-public void Main(){}
-
 }

@@ -40,6 +40,4 @@ Application.OpenURL("http://www.gamestudio.example");
 		Application.LoadLevel(0);
 		}
 	
-	public void Main(){}
-	
 }

@@ -31,7 +31,5 @@ GUI.skin.button.onNormal.background = aTexture;
 	}
 	
 	}
-	
-	public void Main(){}
 
 }

@@ -35,6 +35,4 @@ public void OnMouseDown(){
         }
 }
 
-public void Main(){}
-
 }

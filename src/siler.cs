@@ -19,6 +19,4 @@ GUI.skin.verticalScrollbarThumb = style;
 	
 	}
 	
-	public void Main(){}
-	
 }

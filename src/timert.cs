@@ -72,6 +72,4 @@ GUI.Box(new Rect(10,13,150,60),string.Empty +"\n" +text);
 	
 	}
 	
-	public void Main(){}
-	
 	}

@@ -45,6 +45,4 @@ public class vites : MonoBehaviour {
 	}
 	
 	
-	public void Main(){}
-	
 }

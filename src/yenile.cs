@@ -74,6 +74,4 @@ public class yenile : MonoBehaviour {
 	
 	}
 	
-	public void Main(){}
-	
 	}

@@ -142,8 +142,4 @@ public class zaman : UnityEngine.MonoBehaviour
 	{
 		UnityEngine.Application.LoadLevel ( UnityEngine.Application.loadedLevel ) ;
 	}
-
-	public virtual void Main()
-	{
-	}
 }
