@@ -34,7 +34,7 @@ public class Direksiyon : MonoBehaviour{
  
   if(direksiyonTutuluyor){
   
-   Vector2 pozisyon = (Vector2)Input.mousePosition;
+   Vector2 pozisyon = Input.mousePosition;
    // Vector2.Angle is unsigned (0 to 180), so the side of the center sets the sign below.
    float direksiyonAci = Vector2.Angle(Vector2.up, pozisyon - direksiyonMerkez);
    // Within 20 px of the center the angle swings wildly, so no turn is added there.
@@ -60,7 +60,7 @@ public class Direksiyon : MonoBehaviour{
    if(direksiyonKonum.Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y))){
     
     direksiyonTutuluyor = true;
-    direksiyonEskiEgim = Vector2.Angle(Vector2.up, (Vector2)(Input.mousePosition - (Vector3)direksiyonMerkez));
+    direksiyonEskiEgim = Vector2.Angle(Vector2.up, Input.mousePosition - (Vector3)direksiyonMerkez);
     
    }
    

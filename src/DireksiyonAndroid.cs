@@ -77,7 +77,7 @@ foreach (Touch touch in Input.touches){
 					
     direksiyonTutuluyor = true;
     // Starting angle from the touch, so the first drag frame adds only the change from here.
-    direksiyonEskiEgim = Vector2.Angle(Vector2.up, (Vector2)(touch.position - direksiyonMerkez));
+    direksiyonEskiEgim = Vector2.Angle(Vector2.up, touch.position - direksiyonMerkez);
     parmakId = touch.fingerId;
     
    }
