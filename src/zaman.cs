@@ -73,9 +73,9 @@ public class zaman : UnityEngine.MonoBehaviour
 		TimeString.enabled = true;
 		
 		// The round length in seconds, set here and overriding any inspector value.
-		startTime = 120.000000f;
+		startTime = 120f;
 		// Restores normal speed, since a finished round left timeScale at 0.
-		UnityEngine.Time.timeScale = 1.000000f;
+		UnityEngine.Time.timeScale = 1f;
 		// Stars and bus jumps are static: a new round clears what the last one left, however it ended.
 		Star = 0;
 		BusSayac = 0;
@@ -86,9 +86,9 @@ public class zaman : UnityEngine.MonoBehaviour
 	{
 		// GetGroundHit fills the hit only when it returns true, so the tag checks are reached only
 		// when all four wheels touch ground.
-		if ( (  ( wheelRR.GetGroundHit ( out  hit1 )  && wheelFL.GetGroundHit ( out  hit2 )  )  && wheelFR.GetGroundHit ( out  hit3 )  )  && wheelRL.GetGroundHit ( out  hit4 )  )
+		if ( wheelRR.GetGroundHit ( out hit1 ) && wheelFL.GetGroundHit ( out hit2 ) && wheelFR.GetGroundHit ( out hit3 ) && wheelRL.GetGroundHit ( out hit4 ) )
 		{
-			if ( (  ( (  ( hit1.collider.gameObject.tag == "Park" )  && ( hit2.collider.gameObject.tag == "Park" )  )  && ( hit3.collider.gameObject.tag == "Park" )  )  && ( hit4.collider.gameObject.tag == "Park" )  ) )
+			if ( hit1.collider.gameObject.tag == "Park" && hit2.collider.gameObject.tag == "Park" && hit3.collider.gameObject.tag == "Park" && hit4.collider.gameObject.tag == "Park" )
 			{	
 				Wait ( );
 			}
@@ -115,11 +115,11 @@ public class zaman : UnityEngine.MonoBehaviour
 		
 		BusJumpSayac.text = BusSayac.ToString() ;
 
-		UnityEngine.GUI.Label ( new UnityEngine.Rect ( ( UnityEngine.Screen.width / 30 ) , ( UnityEngine.Screen.height / 30 ) , ( UnityEngine.Screen.width - ( UnityEngine.Screen.width / 6 ) ) , ( UnityEngine.Screen.height / 3 ) )  , ( string.Empty + Puan )  ) ;
+		UnityEngine.GUI.Label ( new UnityEngine.Rect ( UnityEngine.Screen.width / 30 , UnityEngine.Screen.height / 30 , UnityEngine.Screen.width - UnityEngine.Screen.width / 6 , UnityEngine.Screen.height / 3 ) , string.Empty + Puan ) ;
 		
-		UnityEngine.GUI.Label ( new UnityEngine.Rect ( ( UnityEngine.Screen.width / 30 ) , ( UnityEngine.Screen.height / 7 ) , ( UnityEngine.Screen.width - ( UnityEngine.Screen.width / 6 ) ) , ( UnityEngine.Screen.height / 3 ) )  , ( string.Empty + BusSayac )  ) ;
+		UnityEngine.GUI.Label ( new UnityEngine.Rect ( UnityEngine.Screen.width / 30 , UnityEngine.Screen.height / 7 , UnityEngine.Screen.width - UnityEngine.Screen.width / 6 , UnityEngine.Screen.height / 3 ) , string.Empty + BusSayac ) ;
 		
-		UnityEngine.GUI.Label ( new UnityEngine.Rect ( ( UnityEngine.Screen.width / 30 ) , ( UnityEngine.Screen.height / 4 ) , ( UnityEngine.Screen.width - ( UnityEngine.Screen.width / 6 ) ) , ( UnityEngine.Screen.height / 3 ) )  , ( string.Empty + Star )  ) ;
+		UnityEngine.GUI.Label ( new UnityEngine.Rect ( UnityEngine.Screen.width / 30 , UnityEngine.Screen.height / 4 , UnityEngine.Screen.width - UnityEngine.Screen.width / 6 , UnityEngine.Screen.height / 3 ) , string.Empty + Star ) ;
 		
 		// The check runs after the labels are drawn, so -1 can be shown for one frame before the
 		// level reloads.
@@ -133,7 +133,7 @@ public class zaman : UnityEngine.MonoBehaviour
 		// Worked example: 3 stars and 40 seconds left give 300 + 600 = 900.
 		Score = Puan * 15 ;
 		
-		Total = ( YildizToplam + Score ) ;
+		Total = YildizToplam + Score ;
 		SonToplam = Total ;
 	}
 
