@@ -1,5 +1,7 @@
+using UnityEngine;
+
 [System.Serializable]
-public class zaman : UnityEngine.MonoBehaviour
+public class zaman : MonoBehaviour
 {
 
 	public float startTime;
@@ -8,7 +10,7 @@ public class zaman : UnityEngine.MonoBehaviour
 	[System.NonSerialized]
 	public static  int Puan;
 
-	public UnityEngine.GUISkin skin1;
+	public GUISkin skin1;
 
 	public float Sure;
 
@@ -18,13 +20,13 @@ public class zaman : UnityEngine.MonoBehaviour
 	[System.NonSerialized]
 	public static  int SonToplam;
 
-	public UnityEngine.GUIText TimeString;
+	public GUIText TimeString;
 
-	public UnityEngine.GUIText BusJumpSayac;
+	public GUIText BusJumpSayac;
 
 	public int PuanYazildi;
 
-	public UnityEngine.GUISkin skin2;
+	public GUISkin skin2;
 
 	[System.NonSerialized]
 	public static  int BusSayac;
@@ -41,13 +43,13 @@ public class zaman : UnityEngine.MonoBehaviour
 	[System.NonSerialized]
 	public static  int Score;
 
-	public UnityEngine.WheelCollider wheelFL;
+	public WheelCollider wheelFL;
 
-	public UnityEngine.WheelCollider wheelFR;
+	public WheelCollider wheelFR;
 
-	public UnityEngine.WheelCollider wheelRL;
+	public WheelCollider wheelRL;
 
-	public UnityEngine.WheelCollider wheelRR;
+	public WheelCollider wheelRR;
 
 	public bool isFinished1;
 
@@ -60,13 +62,13 @@ public class zaman : UnityEngine.MonoBehaviour
 	[System.NonSerialized]
 	public static  bool isFinished;
 
-	public UnityEngine.WheelHit hit1;
+	public WheelHit hit1;
 
-	public UnityEngine.WheelHit hit2;
+	public WheelHit hit2;
 
-	public UnityEngine.WheelHit hit3;
+	public WheelHit hit3;
 
-	public UnityEngine.WheelHit hit4;
+	public WheelHit hit4;
 
 	public virtual void  Start ()
 	{
@@ -75,7 +77,7 @@ public class zaman : UnityEngine.MonoBehaviour
 		// The round length in seconds, set here and overriding any inspector value.
 		startTime = 120f;
 		// Restores normal speed, since a finished round left timeScale at 0.
-		UnityEngine.Time.timeScale = 1f;
+		Time.timeScale = 1f;
 		// Stars and bus jumps are static: a new round clears what the last one left, however it ended.
 		Star = 0;
 		BusSayac = 0;
@@ -100,26 +102,26 @@ public class zaman : UnityEngine.MonoBehaviour
 	{
 		// Setting timeScale to 0 stops scaled time, which freezes the countdown shown in OnGUI.
 		isFinished = true;
-		UnityEngine.Time.timeScale = 0;
+		Time.timeScale = 0;
 	}
 
 	
 	public virtual void  OnGUI ()
 	{
-		UnityEngine.GUI.skin = skin1;
+		GUI.skin = skin1;
 		
 		// Remaining whole seconds; the cast truncates toward zero, so 119.7 left shows 119. Once
 		// the clock is frozen by Wait, timeSinceLevelLoad stops advancing, so the value holds.
-		Puan = (int)(startTime - UnityEngine.Time.timeSinceLevelLoad) ;
+		Puan = (int)(startTime - Time.timeSinceLevelLoad) ;
 		TimeString.text = Puan.ToString() ;
 		
 		BusJumpSayac.text = BusSayac.ToString() ;
 
-		UnityEngine.GUI.Label ( new UnityEngine.Rect ( UnityEngine.Screen.width / 30 , UnityEngine.Screen.height / 30 , UnityEngine.Screen.width - UnityEngine.Screen.width / 6 , UnityEngine.Screen.height / 3 ) , string.Empty + Puan ) ;
+		GUI.Label ( new Rect ( Screen.width / 30 , Screen.height / 30 , Screen.width - Screen.width / 6 , Screen.height / 3 ) , string.Empty + Puan ) ;
 		
-		UnityEngine.GUI.Label ( new UnityEngine.Rect ( UnityEngine.Screen.width / 30 , UnityEngine.Screen.height / 7 , UnityEngine.Screen.width - UnityEngine.Screen.width / 6 , UnityEngine.Screen.height / 3 ) , string.Empty + BusSayac ) ;
+		GUI.Label ( new Rect ( Screen.width / 30 , Screen.height / 7 , Screen.width - Screen.width / 6 , Screen.height / 3 ) , string.Empty + BusSayac ) ;
 		
-		UnityEngine.GUI.Label ( new UnityEngine.Rect ( UnityEngine.Screen.width / 30 , UnityEngine.Screen.height / 4 , UnityEngine.Screen.width - UnityEngine.Screen.width / 6 , UnityEngine.Screen.height / 3 ) , string.Empty + Star ) ;
+		GUI.Label ( new Rect ( Screen.width / 30 , Screen.height / 4 , Screen.width - Screen.width / 6 , Screen.height / 3 ) , string.Empty + Star ) ;
 		
 		// The check runs after the labels are drawn, so -1 can be shown for one frame before the
 		// level reloads.
@@ -140,6 +142,6 @@ public class zaman : UnityEngine.MonoBehaviour
 	
 	public virtual void  TimeIsUp ()
 	{
-		UnityEngine.Application.LoadLevel ( UnityEngine.Application.loadedLevel ) ;
+		Application.LoadLevel ( Application.loadedLevel ) ;
 	}
 }
