@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class pause : MonoBehaviour {
-private bool n;
+private bool paused;
 public Texture2D aTexture;
   public GUISkin customSkin2;	   
    
@@ -22,10 +22,10 @@ if(GUI.Button(new Rect(102,550,55,55),string.Empty)){
 GUI.skin.button.onNormal.background = aTexture;
  
  // Only pauses; nothing here sets the time scale back to 1.
- if (n == false)
+ if (paused == false)
     {
         Time.timeScale = 0;
-        n = true;
+        paused = true;
 	}
 	
 	}
