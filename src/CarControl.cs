@@ -81,7 +81,7 @@ public void Start()
 // and the mouse one does where there is no Android one.
 direksiyon = GameObject.Find("Direksiyon").GetComponent("Direksiyon") as Direksiyon;
 
-direksiyonAndroid = (GameObject.Find("Direksiyon")).GetComponent("DireksiyonAndroid") as DireksiyonAndroid;
+direksiyonAndroid = GameObject.Find("Direksiyon").GetComponent("DireksiyonAndroid") as DireksiyonAndroid;
     
     }
     

@@ -41,8 +41,8 @@ hp4.active=true;
 	
 public void OnCollisionEnter(Collision hit){
 	
-	 Debug.Log((hit.gameObject.tag));
-	if((hit.gameObject.tag)==("crash")){
+	 Debug.Log(hit.gameObject.tag);
+	if(hit.gameObject.tag=="crash"){
 	// With carpma at -1500 the steps are 6000, 4500, 3000, 1500, 0; the exact-equality checks
 	// below rely on hits landing on these values.
 	hp += carpma;

@@ -57,7 +57,7 @@ else
     string text;
  
     // Example: 75.8 seconds gives minutes 1 and seconds 15.
-    minutes = (int)timeRemaining / 60; //Divide the guiTime by sixty to get the minutes.
+    minutes = (int)timeRemaining / 60; //Divide the time remaining by sixty to get the minutes.
     seconds = (int)timeRemaining % 60;//Use the remainder for the seconds.
 	
 text = minutes.ToString() + ":" + seconds.ToString("D2");
